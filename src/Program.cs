@@ -35,7 +35,7 @@ namespace TmpTesting
             foreach (var x in list1)
             {
                 if (x % 2 == 0)
-                    list2.RemoveLast();
+                    list2 = list2.RemoveLast();
             }
            
             // Keeps the console window open until Enter.
